@@ -1,0 +1,11 @@
+using System;
+
+public static class GameManagerSingle {
+
+	public static event Action<string> restartMe;
+
+	public static void Restart(string name)
+	{
+		restartMe?.Invoke(name);
+	}
+}

@@ -1,0 +1,4 @@
+public static class PluginInitializer {
+
+	public static AdBanner banner = new AdBanner();
+}
