@@ -1,4 +1,4 @@
-// Plays Unity's part: one scene, its frames, the trigger and the click; a check per job.
+// Plays Unity's part: one scene, its frames and a check per job.
 using System;
 using UnityEngine;
 

@@ -37,7 +37,9 @@ public class GameObject
 
 	public void SetActive(bool value)
 	{
-		if (value != activeSelf) SendMessage((activeSelf = value) ? "OnEnable" : "OnDisable");
+		if (value == activeSelf) return;
+		activeSelf = value;
+		SendMessage(value ? "OnEnable" : "OnDisable");
 	}
 
 	public void SendMessage(string methodName, params object[] args)
@@ -51,7 +53,7 @@ public class GameObject
 	public static void Tick(float seconds)
 	{
 		foreach (GameObject g in all.ToArray())
-			foreach (MonoBehaviour m in g.parts.OfType<MonoBehaviour>().ToArray())
+			foreach (MonoBehaviour m in g.parts.OfType<MonoBehaviour>())
 				if (g.activeSelf) m.Frame(seconds);
 	}
 }
