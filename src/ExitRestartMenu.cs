@@ -4,10 +4,6 @@ public class ExitRestartMenu : MonoBehaviour {
 
 	public Animator anim;
 
-	public ExitRestartMenu()
-    {
-    }
-
 	/// <summary>
 	/// Unity calls this on clicks only with a collider attached.
 	/// </summary>
