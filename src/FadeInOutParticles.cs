@@ -13,7 +13,7 @@ public class FadeInOutParticles : MonoBehaviour {
 		Transform tmpParent = tr.parent;
 		if (tmpParent != null) {
 			effectSettings = tmpParent.GetComponentInChildren<EffectSettings>();
-			if (effectSettings == null) GetEffectSettingsComponent(tmpParent.transform);
+			if (effectSettings == null) GetEffectSettingsComponent(tmpParent);
 		}
 	}
 	
